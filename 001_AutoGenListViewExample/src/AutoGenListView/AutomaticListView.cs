@@ -61,6 +61,23 @@ namespace AutoGenListView
             View = gridView;
         }
 
+        public void ProcessSortRequest(RoutedEventArgs e)
+        {
+            GridViewColumn column = (e.OriginalSource as GridViewColumnHeader)?.Column;
+            PropertyInfo property;
+            if (column == null || !columnProperties.TryGetValue(column, out property)
+                || property.GetCustomAttribute<ColSortAttribute>()?.Sort == false)
+                return;
+
+            SortDescription current = Items.SortDescriptions.FirstOrDefault();
+            ListSortDirection direction = current.PropertyName == property.Name && current.Direction == ListSortDirection.Ascending
+                ? ListSortDirection.Descending
+                : ListSortDirection.Ascending;
+
+            Items.SortDescriptions.Clear();
+            Items.SortDescriptions.Add(new SortDescription(property.Name, direction));
+        }
+
         private static DataTemplate CreateCellTemplate(string propertyName, ColCellTemplateAttribute cell)
         {
             FrameworkElementFactory textBlock = new FrameworkElementFactory(typeof(TextBlock));

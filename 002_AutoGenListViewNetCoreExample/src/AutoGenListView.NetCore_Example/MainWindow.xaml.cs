@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using AuoGenListView_NetCore_Example.MVVM;
-using AutoGenListView_NetCore;
+using AutoGenListView;
 using System.Windows;
 
 namespace AutoGenListView_NetCore_Example

@@ -1,4 +1,4 @@
-using AutoGenListView_NetCore.Attributes;
+using AutoGenListView.Attributes;
 
 namespace AuoGenListView_NetCore_Example.MVVM
 {

@@ -13,7 +13,7 @@ namespace AuoGenListView_Example.MVVM
             {
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 
-                if (propertyName != "IsModified")
+                if (propertyName != nameof(IsModified) && propertyName != nameof(IsSelected) && propertyName != nameof(IsExpanded))
                     IsModified = true;
             }
         }

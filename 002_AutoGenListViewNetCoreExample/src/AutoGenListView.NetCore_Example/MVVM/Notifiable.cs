@@ -22,7 +22,7 @@ namespace AuoGenListView_NetCore_Example.MVVM
             if (PropertyChanged != null)
             {
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
-                if (propertyName != "IsModified")
+                if (propertyName != nameof(IsModified) && propertyName != nameof(IsSelected) && propertyName != nameof(IsExpanded))
                     IsModified = true;
             }
         }

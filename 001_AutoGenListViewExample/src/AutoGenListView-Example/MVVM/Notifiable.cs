@@ -24,9 +24,7 @@ namespace AuoGenListView_Example.MVVM
 
         protected virtual string Validate(string propertyName)
         {
-            string message = string.Empty;
-
-            return message;
+            return string.Empty;
         }
 
         protected bool isModified;

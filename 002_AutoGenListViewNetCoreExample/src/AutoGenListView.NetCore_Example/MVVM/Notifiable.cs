@@ -33,8 +33,7 @@ namespace AuoGenListView_NetCore_Example.MVVM
 
         protected virtual string Validate(string propertyName)
         {
-            var result = string.Empty;
-            return result;
+            return string.Empty;
         }
 
         public virtual bool IsModified
